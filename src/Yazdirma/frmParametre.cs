@@ -1,0 +1,37 @@
+using DORVIFEN.MalKabul;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace DORVIFEN.Yazdirma
+{
+    public partial class frmParametre : DevExpress.XtraEditors.XtraForm
+    {
+        public frmParametre()
+        {
+            InitializeComponent();
+        }
+
+        private void btnBarkodBas_Click(object sender, System.EventArgs e)
+        {
+            // A default model is passed only as label data for designing and previewing production
+            // templates.
+            MalKabulModel model = new MalKabulModel();
+            frmYazdirmaListesi frmYazdirmaListesi = new frmYazdirmaListesi(model, YazdirmaIslemi.YazdirmaYerleri.Uretim);
+            frmYazdirmaListesi.ShowDialog();
+        }
+
+        private void btnUretimiKapat_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btnParcaBarkodTasarim_Click(object sender, System.EventArgs e)
+        {
+            List<MalKabulModel> list = new List<MalKabulModel>();
+            // Parts templates use the ParcaStokGirisi form, which takes a list of records instead
+            // of one.
+            ParcaStokGirisi.frmYazdirmaListesi frmYazdirmaListesi = new ParcaStokGirisi.frmYazdirmaListesi(list, YazdirmaIslemi.YazdirmaYerleri.Parca);
+            frmYazdirmaListesi.ShowDialog();
+        }
+    }
+}
