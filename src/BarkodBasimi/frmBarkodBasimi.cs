@@ -344,7 +344,7 @@ namespace DORVIFEN.BarkodBasimi
                     // Without saved print settings the user picks from the print list dialog.
                     // Otherwise the saved template and printer are used directly.
                     if (temp == null)
-                        new frmYazdirmaListesi(gridList, YazdirmaYerleri.Parca).ShowDialog();
+                        new ParcaStokGirisi.frmYazdirmaListesi(gridList, YazdirmaYerleri.Parca).ShowDialog();
                     else
                         Yazdirma(temp.SablonYolu, temp.Yazici, temp.YazdirmadanOnceEkrandaGoster, null, gridList);
                 }
