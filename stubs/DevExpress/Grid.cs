@@ -98,7 +98,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     /// <summary>
     /// One column per public property of the list's item type, in declaration order; row i is item i of the list.
-    /// Column changes show at once. PerformButtonClick(row, column) does what a click on a ButtonEdit cell does.
+    /// Column changes show at once; a click on a ButtonEdit cell focuses its row and raises ButtonClick.
     /// </summary>
     public class GridView : BaseView
     {
@@ -126,7 +126,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>As a click on the button of a ButtonEdit cell: focuses the row and raises the editor's ButtonClick.</summary>
-        public void PerformButtonClick(int rowHandle, GridColumn column)
+        internal void PerformButtonClick(int rowHandle, GridColumn column)
         {
             if (rowHandle < 0 || rowHandle >= items.Count || !(column?.ColumnEdit is RepositoryItemButtonEdit edit)) return;
             focused = rowHandle;

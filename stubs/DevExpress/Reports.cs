@@ -29,7 +29,7 @@ namespace DevExpress.XtraReports.UI
         public bool ShowPrintMarginsWarning { get; set; } = true;
 
         /// <summary>The pages made by CreateDocument: one per row, each the "field: value" lines of the template's fields.</summary>
-        public ReadOnlyCollection<string> Pages => pages.AsReadOnly();
+        internal ReadOnlyCollection<string> Pages => pages.AsReadOnly();
 
         /// <summary>Loads a template written by this stand-in's designer: one field name per line.</summary>
         public static XtraReport FromFile(string path, bool loadState)

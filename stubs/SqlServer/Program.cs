@@ -1,5 +1,5 @@
 // Stands in for SQL Server: a small TDS server on 127.0.0.1 that hands the SQL to SQLite.
-// Usage: SqlServer --port N --data DIR --user U --password P [--load DB FILE.sql]... [--trace]
+// Usage: SqlServer --port N --data DIR --user U --password P [--load DB FILE.sql]...
 using System.Net;
 using System.Net.Sockets;
 
@@ -11,7 +11,6 @@ static class Program
     {
         int port = 0;
         string data = null, user = null, password = null;
-        bool trace = false;
         var loads = new List<(string Db, string File)>();
         try
         {
@@ -23,7 +22,6 @@ static class Program
                     case "--user": user = args[++i]; break;
                     case "--password": password = args[++i]; break;
                     case "--load": loads.Add((args[i + 1], args[i + 2])); i += 2; break;
-                    case "--trace": trace = true; break;
                     default: throw new ArgumentException("unknown argument " + args[i]);
                 }
             if (port <= 0 || data == null || user == null || password == null) throw new ArgumentException("missing argument");
@@ -31,7 +29,7 @@ static class Program
         catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException)
         {
             Console.Error.WriteLine(e.Message);
-            Console.Error.WriteLine("usage: SqlServer --port N --data DIR --user U --password P [--load DB FILE.sql]... [--trace]");
+            Console.Error.WriteLine("usage: SqlServer --port N --data DIR --user U --password P [--load DB FILE.sql]...");
             return 2;
         }
 
@@ -57,7 +55,7 @@ static class Program
         {
             var client = listener.AcceptTcpClient();
             client.NoDelay = true;
-            new Thread(() => new Session(client, dbs, user, password, trace).Run()) { IsBackground = true }.Start();
+            new Thread(() => new Session(client, dbs, user, password).Run()) { IsBackground = true }.Start();
         }
     }
 }

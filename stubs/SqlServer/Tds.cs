@@ -1,7 +1,6 @@
 // Stands in for SQL Server: one client connection speaking TDS 7.4 (MS-TDS) without encryption:
 // PRELOGIN, LOGIN7, SQL batches and RPC sp_executesql, answered from SQLite.
 using System.Net.Sockets;
-using System.Numerics;
 using System.Text;
 using Microsoft.Data.Sqlite;
 
@@ -21,14 +20,13 @@ class Session
     readonly Stream net;
     readonly Databases dbs;
     readonly string user, password;
-    readonly bool trace;
     int packetSize = 4096;
     string loginDb;
     SqliteConnection db;
 
-    public Session(TcpClient client, Databases dbs, string user, string password, bool trace)
+    public Session(TcpClient client, Databases dbs, string user, string password)
     {
-        this.client = client; net = client.GetStream(); this.dbs = dbs; this.user = user; this.password = password; this.trace = trace;
+        this.client = client; net = client.GetStream(); this.dbs = dbs; this.user = user; this.password = password;
     }
 
     public void Run()
@@ -39,7 +37,6 @@ class Session
             {
                 var (type, status, data) = ReadMessage();
                 if (data == null) break;
-                if (trace) Console.WriteLine($"[{client.Client.RemoteEndPoint}] packet type {type} status 0x{status:X2} length {data.Length}");
                 var w = new Tokens();
                 if ((status & 0x18) != 0 && db != null) Reset(w);
                 switch (type)
@@ -135,7 +132,6 @@ class Session
             int b = d[BitConverter.ToUInt16(d, 44) + i] ^ 0xA5;
             pw[i] = (byte)((b << 4 | b >> 4) & 0xFF);
         }
-        if (trace) Console.WriteLine($"login user '{loginUser}' database '{database}' packet size {requested}");
         if (!string.Equals(loginUser, user, StringComparison.OrdinalIgnoreCase) || Encoding.Unicode.GetString(pw) != password)
         {
             w.Error(18456, 14, $"Login failed for user '{loginUser}'.");
@@ -171,7 +167,6 @@ class Session
     /// <summary>Runs a batch; each statement ends with DONE (DONEINPROC inside an RPC).</summary>
     void Batch(string tsql, Dictionary<string, object> pars, Tokens w, bool inProc)
     {
-        if (trace) Console.WriteLine("sql: " + tsql + (pars == null ? "" : " | " + string.Join(", ", pars.Select(p => $"{p.Key}={p.Value} ({p.Value?.GetType().Name})"))));
         byte done = inProc ? DoneInProc : Done;
         int lastDone = -1;
         try
@@ -251,78 +246,26 @@ class Session
         long Int(int n) { long v = 0; for (int i = n - 1; i >= 0; i--) v = v << 8 | d[Pos + i]; Pos += n; return v; }
 
         static DateTime DateTime(int days, uint ticks) => Epoch1900.AddDays(days).AddTicks(ticks * 10_000_000L / 300);
-        static DateTime Date3(long days, long timeUnits, int scale) => new DateTime(1, 1, 1).AddDays(days).AddTicks(timeUnits * (long)Math.Pow(10, 7 - scale));
 
-        byte[] Plp()
-        {
-            if ((ulong)Int(8) == ulong.MaxValue) return null;
-            var ms = new MemoryStream();
-            for (int n; (n = (int)Int(4)) > 0;) ms.Write(Bytes(n));
-            return ms.ToArray();
-        }
-
+        /// <summary>Only the types the program's parameters arrive as: int (INTN), DateTime (DATETIMN), string (NVARCHAR).</summary>
         public object Value()
         {
             byte t = U8();
             switch (t)
             {
-                case 0x30: return (int)U8();                 // INT1
-                case 0x32: return U8() != 0;                 // BIT
-                case 0x34: return (int)(short)Int(2);        // INT2
-                case 0x38: return (int)Int(4);               // INT4
-                case 0x7F: return Int(8);                    // INT8
-                case 0x3E: return BitConverter.Int64BitsToDouble(Int(8)); // FLT8
-                case 0x3D: return DateTime((int)Int(4), (uint)Int(4));   // DATETIME
-                case 0x26: case 0x68: case 0x6D: case 0x6F:  // INTN, BITN, FLTN, DATETIMN
+                case 0x26: case 0x6F:                        // INTN, DATETIMN
                     {
                         U8();
                         int n = U8();
                         if (n == 0) return null;
-                        if (t == 0x68) return U8() != 0;
-                        if (t == 0x6D) return n == 4 ? BitConverter.Int32BitsToSingle((int)Int(4)) : BitConverter.Int64BitsToDouble(Int(8));
                         if (t == 0x6F) return n == 4 ? Epoch1900.AddDays(Int(2)).AddMinutes(Int(2)) : DateTime((int)Int(4), (uint)Int(4));
                         return n == 8 ? Int(8) : n == 4 ? (int)Int(4) : n == 2 ? (short)Int(2) : (object)(int)Int(1);
                     }
-                case 0x6A: case 0x6C:                        // DECIMALN, NUMERICN
+                case 0xE7:                                   // NVARCHAR
                     {
-                        U8(); U8(); int scale = U8();
-                        int n = U8();
-                        if (n == 0) return null;
-                        bool positive = U8() == 1;
-                        var mag = new BigInteger(Bytes(n - 1), isUnsigned: true);
-                        double v = (double)mag / Math.Pow(10, scale);
-                        return positive ? v : -v;
-                    }
-                case 0x28: { int n = U8(); return n == 0 ? null : Date3(Int(3), 0, 7); }  // DATEN
-                case 0x2A: case 0x2B:                         // DATETIME2N, DATETIMEOFFSETN
-                    {
-                        int scale = U8(), n = U8();
-                        if (n == 0) return null;
-                        int timeLen = n - 3 - (t == 0x2B ? 2 : 0);
-                        long time = Int(timeLen), days = Int(3);
-                        var v = Date3(days, time, scale);
-                        return t == 0x2B ? v.AddMinutes((short)Int(2)) : v;
-                    }
-                case 0xE7: case 0xEF: case 0xA7: case 0xAF:  // NVARCHAR, NCHAR, VARCHAR, CHAR
-                case 0xA5: case 0xAD:                        // VARBINARY, BINARY
-                    {
-                        int max = U16();
-                        bool text = t != 0xA5 && t != 0xAD, wide = t == 0xE7 || t == 0xEF;
-                        if (text) Bytes(5);
-                        byte[] b;
-                        if (max == 0xFFFF) b = Plp();
-                        else { int n = U16(); b = n == 0xFFFF ? null : Bytes(n); }
-                        if (b == null) return null;
-                        return !text ? b : wide ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b);
-                    }
-                case 0x63: case 0x23: case 0x22:             // NTEXT, TEXT, IMAGE
-                    {
-                        Int(4);
-                        if (t != 0x22) Bytes(5);
-                        long n = Int(4);
-                        if (n == 0xFFFFFFFF) return null;
-                        var b = Bytes((int)n);
-                        return t == 0x63 ? Encoding.Unicode.GetString(b) : t == 0x23 ? Encoding.Latin1.GetString(b) : b;
+                        U16(); Bytes(5);
+                        int n = U16();
+                        return n == 0xFFFF ? null : Encoding.Unicode.GetString(Bytes(n));
                     }
                 default: throw new NotSupportedException($"The stand-in does not handle parameter type 0x{t:X2}.");
             }
