@@ -60,16 +60,26 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode { get => mode; set { mode = value; AutoSize = value != LabelAutoSizeMode.None; } }
     }
 
-    /// <summary>A captioned panel: Text is drawn in a caption bar; docked children go below it (Padding).</summary>
+    /// <summary>
+    /// A captioned panel: Text is drawn in a caption bar of its own height. Only while a child is docked do the
+    /// children go below it (Padding): under Mono an Anchor = None child would move by that inset.
+    /// </summary>
     public class GroupControl : Panel, ISupportInitialize
     {
-        public GroupControl() { ResizeRedraw = true; OnFontChanged(EventArgs.Empty); }
+        public GroupControl() { ResizeRedraw = true; }
+        int CaptionHeight => Font.Height + 4;
         public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
-        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); Padding = new Padding(2, Font.Height + 6, 2, 2); }
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            bool docked = false;
+            foreach (Control c in Controls) docked |= c.Dock != DockStyle.None;
+            Padding = docked ? new Padding(2, CaptionHeight + 2, 2, 2) : Padding.Empty;
+            base.OnLayout(e);
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            var bar = new Rectangle(0, 0, Width - 1, Padding.Top - 2);
+            var bar = new Rectangle(0, 0, Width - 1, CaptionHeight);
             e.Graphics.FillRectangle(SystemBrushes.ControlLight, bar);
             e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
             TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(6, 0, Width - 12, bar.Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
