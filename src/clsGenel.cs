@@ -17,7 +17,7 @@ namespace DORVIFEN
         internal static clsIstasyonBilgisi IstasyonBilgileri = new clsIstasyonBilgisi();
 
         /// <summary>
-        /// İstasyon klasörü. Jms.Inc ve &lt;yer&gt;.Inc çalışma klasörüne göre okunduğu için aynı klasördür.
+        /// İstasyon klasörü: program bu çalışma klasöründe başlatılır; Jms.Inc, &lt;yer&gt;.Inc ve Etiket burada okunur ve yazılır.
         /// </summary>
         internal static string _pathAna = Environment.CurrentDirectory;
 

@@ -24,7 +24,7 @@ namespace DORVIFEN.Tests
 
             string baglanti = clsGenel.MyConnect;
             clsGenel.MyConnect = null;
-            clsIstasyonBilgileri.Instance.IsletmeBilgileriOku();
+            Ortam.BaskaKlasorde(clsIstasyonBilgileri.Instance.IsletmeBilgileriOku);
             Assert.Equal(baglanti, clsGenel.MyConnect);
             Assert.Equal("(001) DENEME A.Ş.", clsGenel.IstasyonBilgileri.FirmaBilgisi);
             Assert.Equal("01", clsGenel.IstasyonBilgileri.AmbarKodu);

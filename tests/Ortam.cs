@@ -56,6 +56,14 @@ namespace DORVIFEN.Tests
             Directory.Delete(Klasor, true);
         }
 
+        /// <summary>Runs the action in another working folder; the station files stay under clsGenel._pathAna.</summary>
+        public static void BaskaKlasorde(Action islem)
+        {
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Klasor, "baska")).FullName;
+            try { islem(); }
+            finally { Environment.CurrentDirectory = Klasor; }
+        }
+
         public static object Cagir(object nesne, string metot, params object[] argumanlar) =>
             nesne.GetType().GetMethod(metot, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nesne, argumanlar);
 

@@ -57,7 +57,7 @@ namespace DORVIFEN.Tests
         }
 
         [Fact]
-        public void YazdirmaAyarlari_YazilirOkunurSilinir()
+        public void YazdirmaAyarlari_YazilirOkunurSilinir() => Ortam.BaskaKlasorde(() =>
         {
             YazdirmaIslemi.Instance.dosyaYaz(YazdirmaYerleri.Parca, new Yazdirma.Yazdirma { Yazici = "ETIKET", SablonYolu = "sablon.repx", YazdirmadanOnceEkrandaGoster = true }, out string mesaj);
             Assert.Equal("Parametreler Oluşturuldu.", mesaj);
@@ -65,9 +65,10 @@ namespace DORVIFEN.Tests
             Assert.Equal("ETIKET", ayar.Yazici);
             Assert.Equal("sablon.repx", ayar.SablonYolu);
             Assert.True(ayar.YazdirmadanOnceEkrandaGoster);
+
             YazdirmaIslemi.Instance.dosyaSil(YazdirmaYerleri.Parca);
             Assert.Null(YazdirmaIslemi.Instance.dosyaOku(YazdirmaYerleri.Parca));
-        }
+        });
 
         [Fact]
         public void EtiketRaporu_UretimdePaletBasinaParcadaKayitBasinaSatir()

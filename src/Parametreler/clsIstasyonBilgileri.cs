@@ -50,7 +50,7 @@ namespace DORVIFEN.Parametreler
         internal void IsletmeBilgileriOku()
         {
             clsGenel.IstasyonBilgileri = new clsIstasyonBilgisi();
-            using (var reader = new System.IO.StreamReader("Jms.Inc"))
+            using (var reader = new System.IO.StreamReader($@"{clsGenel._pathAna}\Jms.Inc"))
             {
                 clsGenel.MyConnect = MyCrypto.Instance.SifreyiCoz(reader.ReadLine(), "@LANRERO");
                 clsGenel.IstasyonBilgileri.FirmaID = MyCrypto.Instance.SifreyiCoz(reader.ReadLine(), "@LANRERO")._ToIntegerR();

@@ -32,18 +32,18 @@ namespace DORVIFEN.Yazdirma
         public YazdirmaIslemi() { }
 
         /// <summary>
-        /// Returns null when no file exists. The path "&lt;place&gt;.Inc" is relative, so it
-        /// resolves against the process working directory.
+        /// Returns null when no file exists. The file "&lt;place&gt;.Inc" is read under
+        /// clsGenel._pathAna, where dosyaYaz writes it.
         /// </summary>
         public Yazdirma dosyaOku(YazdirmaYerleri yazdirmaYerleri)
         {
             Yazdirma yazdirma = null;
-            var dosya = new FileInfo(yazdirmaYerleri.ToString() + ".Inc");
+            var dosya = new FileInfo(clsGenel._pathAna + @"\" + yazdirmaYerleri.ToString() + ".Inc");
             if (dosya.Exists)
             {
                 yazdirma = new Yazdirma();
 
-                using (var reader = new StreamReader(yazdirmaYerleri.ToString() + ".Inc"))
+                using (var reader = new StreamReader(clsGenel._pathAna + @"\" + yazdirmaYerleri.ToString() + ".Inc"))
                 {
                     yazdirma.Yazici = reader.ReadLine();
                     yazdirma.SablonYolu = reader.ReadLine();
@@ -57,7 +57,7 @@ namespace DORVIFEN.Yazdirma
 
         public void dosyaSil(YazdirmaYerleri yazdirmaYerleri)
         {
-            var file = new FileInfo(yazdirmaYerleri.ToString() + ".Inc");
+            var file = new FileInfo(clsGenel._pathAna + @"\" + yazdirmaYerleri.ToString() + ".Inc");
             if (file.Exists)
                 file.Delete();
         }
