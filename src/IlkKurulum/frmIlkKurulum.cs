@@ -70,6 +70,13 @@ namespace DORVIFEN.IlkKurulum
                 if (MyConnect.Instance.ConnectionControl(clsGenel.MyConnect, out MyConnect.Instance.exp))
                 {
                     DataTable dt = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT ID, '(' + KODU + ') ' + FIRMA_UNVANI AS FRM FROM LANRERO_FIRMALAR", CommandType.Text, 60, out MyConnect.Instance.exp);
+                    // A database without the firm table gives an empty table and exp; the wizard stays on this page.
+                    if (MyConnect.Instance.exp != null)
+                    {
+                        e.Handled = true;
+                        MessageBox.Show("Veritabanı Bağlantı Bilgileri Hatalı.\nHata Kodu: " + MyConnect.Instance.exp.Message, "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                     DataRow newRow = dt.NewRow();
                     // Row ID 0 is the "SEÇİNİZ" placeholder. The zero check on the warehouse page
                     // relies on it.
