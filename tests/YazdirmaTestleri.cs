@@ -66,6 +66,14 @@ namespace DORVIFEN.Tests
             Assert.Equal("sablon.repx", ayar.SablonYolu);
             Assert.True(ayar.YazdirmadanOnceEkrandaGoster);
 
+            // The parts template list shows the saved preview flag, and restoring it keeps the file.
+            using (var form = new ParcaStokGirisi.frmYazdirmaListesi(new List<MalKabulModel>(), YazdirmaYerleri.Parca))
+            {
+                Ortam.Cagir(form, "frmYazdirmaListesi_Load", null, null);
+                Assert.True(Ortam.Alan<CheckBox>(form, "chkBarkodEkrandaGosterilsin").Checked);
+            }
+            Assert.NotNull(YazdirmaIslemi.Instance.dosyaOku(YazdirmaYerleri.Parca));
+
             YazdirmaIslemi.Instance.dosyaSil(YazdirmaYerleri.Parca);
             Assert.Null(YazdirmaIslemi.Instance.dosyaOku(YazdirmaYerleri.Parca));
         });

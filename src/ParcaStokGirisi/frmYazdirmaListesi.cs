@@ -43,11 +43,14 @@ namespace DORVIFEN.ParcaStokGirisi
                 // On a DropDownList combo, setting Text only selects a matching installed printer.
                 cmbYazici.Text = yazici.Yazici;
 
-                // The handler is detached so restoring the saved state doesn't save it again or
-                // ask for a template.
+                // The handler is detached from both boxes so restoring the saved state doesn't save
+                // it again, delete it or ask for a template.
                 chkSecilenOtomatik.CheckedChanged -= chkSecilenOtomatik_CheckedChanged;
+                chkBarkodEkrandaGosterilsin.CheckedChanged -= chkSecilenOtomatik_CheckedChanged;
                 chkSecilenOtomatik.Checked = true;
+                chkBarkodEkrandaGosterilsin.Checked = yazici.YazdirmadanOnceEkrandaGoster;
                 chkSecilenOtomatik.CheckedChanged += chkSecilenOtomatik_CheckedChanged;
+                chkBarkodEkrandaGosterilsin.CheckedChanged += chkSecilenOtomatik_CheckedChanged;
             }
 
             listView1.Items.Clear();
@@ -130,6 +133,9 @@ namespace DORVIFEN.ParcaStokGirisi
                 if (listView1.SelectedItems.Count == 0)
                 {
                     MessageBox.Show("Şablon Seçiniz", "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    // Nothing was saved, so a tick on the automatic box is taken back.
+                    if (sender == chkSecilenOtomatik)
+                        chkSecilenOtomatik.Checked = false;
                     return;
                 }
                 Yazdirma.YazdirmaIslemi.Instance.dosyaYaz(

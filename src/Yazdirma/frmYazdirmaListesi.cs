@@ -33,12 +33,15 @@ namespace DORVIFEN.Yazdirma
             if (sonYazdirma!=null)
             {
                 cmbYazici.Text = sonYazdirma.Yazici;
-                // The handler is detached while the saved state is restored. Otherwise it would
-                // rewrite the settings file, and because the list is filled only below, it would
-                // warn that no template is selected.
+                // The handler is detached from both boxes while the saved state is restored.
+                // Otherwise it would rewrite or delete the settings file, and because the list is
+                // filled only below, it would warn that no template is selected.
                 chkSecilenOtomatik.CheckedChanged -= chkSecilenOtomatik_CheckedChanged;
+                chkBarkodEkrandaGosterilsin.CheckedChanged -= chkSecilenOtomatik_CheckedChanged;
                 chkSecilenOtomatik.Checked = true;
+                chkBarkodEkrandaGosterilsin.Checked = sonYazdirma.YazdirmadanOnceEkrandaGoster;
                 chkSecilenOtomatik.CheckedChanged += chkSecilenOtomatik_CheckedChanged;
+                chkBarkodEkrandaGosterilsin.CheckedChanged += chkSecilenOtomatik_CheckedChanged;
             }
 
             listView1.Items.Clear();
@@ -123,6 +126,9 @@ namespace DORVIFEN.Yazdirma
                 if (listView1.SelectedItems.Count == 0)
                 {
                     MessageBox.Show("Şablon Seçiniz", "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    // Nothing was saved, so a tick on the automatic box is taken back.
+                    if (sender == chkSecilenOtomatik)
+                        chkSecilenOtomatik.Checked = false;
                     return;
                 }
 
