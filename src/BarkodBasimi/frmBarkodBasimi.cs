@@ -83,7 +83,7 @@ namespace DORVIFEN.BarkodBasimi
                 gridView1.Columns[11].Caption = "Çember / Yan Halka";
                 gridView1.Columns[12].Caption = "Sübap";
                 gridView1.Columns[13].Caption = "Hac";
-                gridView1.Columns[14].Caption = "Barkod";
+                gridView1.Columns[19].Caption = "Barkod";
                 gridView1.Columns[21].Visible = false;
                 gridView1.Columns[22].ColumnEdit = Btn1;
                 gridView1.Columns[22].Caption = "Fişi Sil";
