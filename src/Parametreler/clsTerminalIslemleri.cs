@@ -26,15 +26,18 @@ namespace DORVIFEN.Parametreler
         {
             string hostName = "";
 
-            ManagementClass mc = new ManagementClass("Win32_processor");
-            ManagementObjectCollection moc = mc.GetInstances();
-
-            foreach (ManagementObject mj in moc)
+            using (ManagementClass mc = new ManagementClass("Win32_processor"))
+            using (ManagementObjectCollection moc = mc.GetInstances())
             {
-                hostName = mj.Properties["SystemName"].Value.ToString();
+                foreach (ManagementObject mj in moc)
+                {
+                    using (mj)
+                    {
+                        hostName = mj.Properties["SystemName"].Value.ToString();
 
-                hostName += "," + mj.Properties["processorID"].Value.ToString();
-
+                        hostName += "," + mj.Properties["processorID"].Value.ToString();
+                    }
+                }
             }
             return hostName;
         }

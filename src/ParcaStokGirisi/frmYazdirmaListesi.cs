@@ -83,16 +83,16 @@ namespace DORVIFEN.ParcaStokGirisi
         }
         void CreateReport(string fileName)
         {
-            var report = Yazdirma.YazdirmaIslemi.Instance.etiketYazdir(fileName, _uretim);
-            report.ShowDesignerDialog();
+            using (var report = Yazdirma.YazdirmaIslemi.Instance.etiketYazdir(fileName, _uretim))
+                report.ShowDesignerDialog();
 
             // Reloading after the designer closes makes a newly saved template appear.
             frmYazdirmaListesi_Load(null, null);
         }
         void PreviewReport(string fileName)
         {
-            var report = Yazdirma.YazdirmaIslemi.Instance.etiketYazdir(fileName, _uretim);
-            report.ShowRibbonPreviewDialog();
+            using (var report = Yazdirma.YazdirmaIslemi.Instance.etiketYazdir(fileName, _uretim))
+                report.ShowRibbonPreviewDialog();
         }
 
         private void listView1_DoubleClick(object sender, EventArgs e)

@@ -77,15 +77,15 @@ namespace DORVIFEN.Yazdirma
         /// </summary>
         private void CreateReport(string fileName)
         {
-            XtraReport report = YazdirmaIslemi.Instance.etiketYazdir(fileName, _uretim);
-            report.ShowDesignerDialog();
+            using (XtraReport report = YazdirmaIslemi.Instance.etiketYazdir(fileName, _uretim))
+                report.ShowDesignerDialog();
             frmYazdirmaListesi_Load(null, null);
         }
 
         private void PreviewReport(string fileName)
         {
-            XtraReport report = YazdirmaIslemi.Instance.etiketYazdir(fileName, _uretim);
-            report.ShowRibbonPreviewDialog();
+            using (XtraReport report = YazdirmaIslemi.Instance.etiketYazdir(fileName, _uretim))
+                report.ShowRibbonPreviewDialog();
         }
 
         private void listView1_DoubleClick(object sender, System.EventArgs e)

@@ -15,7 +15,7 @@ namespace DevExpress.XtraReports.UI
 {
     public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter }
 
-    public class XtraReport
+    public class XtraReport : IDisposable
     {
         internal readonly List<string> Fields = new List<string>();
         internal string FilePath;
@@ -87,6 +87,7 @@ namespace DevExpress.XtraReports.UI
         public void ShowDesignerDialog() { using (var f = new DesignerForm(this)) f.ShowDialog(); }
         public void ShowRibbonPreviewDialog() { EnsureDocument(); using (var f = new PreviewForm(this)) f.ShowDialog(); }
         public void ShowRibbonPreview() { EnsureDocument(); new PreviewForm(this).Show(); }
+        public void Dispose() { pages.Clear(); created = false; }
     }
 
     /// <summary>Prints the report's pages, one printed page each, with System.Drawing.Printing; errors are thrown.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for WMI's System.Management (Mono throws NotImplementedException there).
 // Only Win32_Processor is known: one processor whose SystemName is this machine's host name and
-// whose ProcessorId is a stable id read from this machine (/etc/machine-id).
+// whose ProcessorId is a stable id read from this machine (/etc/machine-id). Dispose has no WMI handle to release.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,22 +20,25 @@ namespace System.Management
         internal void Add(string name, object value) => veriler[name] = new PropertyData { Value = value };
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         public PropertyDataCollection Properties { get; } = new PropertyDataCollection();
+        public void Dispose() { }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
+        public void Dispose() => nesneler.Clear();
         internal readonly List<ManagementObject> nesneler = new List<ManagementObject>();
         public int Count => nesneler.Count;
         public IEnumerator GetEnumerator() => nesneler.GetEnumerator();
     }
 
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         readonly string sinif;
         public ManagementClass(string path) { sinif = path; }
+        public void Dispose() { }
 
         public ManagementObjectCollection GetInstances()
         {
