@@ -43,7 +43,7 @@ namespace DORVIFEN.Yazdirma
             {
                 yazdirma = new Yazdirma();
 
-                using (var reader = new StreamReader(clsGenel._pathAna + @"\" + yazdirmaYerleri.ToString() + ".Inc"))
+                using (var reader = new StreamReader(dosya.FullName))
                 {
                     yazdirma.Yazici = reader.ReadLine();
                     yazdirma.SablonYolu = reader.ReadLine();

@@ -87,7 +87,7 @@ namespace DevExpress.XtraReports.UI
         public void ShowDesignerDialog() { using (var f = new DesignerForm(this)) f.ShowDialog(); }
         public void ShowRibbonPreviewDialog() { EnsureDocument(); using (var f = new PreviewForm(this)) f.ShowDialog(); }
         public void ShowRibbonPreview() { EnsureDocument(); new PreviewForm(this).Show(); }
-        public void Dispose() { pages.Clear(); created = false; }
+        public void Dispose() => pages.Clear();
     }
 
     /// <summary>Prints the report's pages, one printed page each, with System.Drawing.Printing; errors are thrown.</summary>

@@ -28,10 +28,10 @@ namespace System.Management
 
     public class ManagementObjectCollection : IEnumerable, IDisposable
     {
-        public void Dispose() => nesneler.Clear();
         internal readonly List<ManagementObject> nesneler = new List<ManagementObject>();
         public int Count => nesneler.Count;
         public IEnumerator GetEnumerator() => nesneler.GetEnumerator();
+        public void Dispose() => nesneler.Clear();
     }
 
     public class ManagementClass : IDisposable
