@@ -32,18 +32,18 @@ namespace DORVIFEN.ParcaStokGirisi
         {
             // Per-pallet quantity is checked first, then pallet count; both must be positive
             // before anything is written to the database.
-            if (MyLibrary.MyExtension._ToIntegerR(txtPaletIciMiktar.EditValue) > 0)
+            if (txtPaletIciMiktar.EditValue._ToIntegerR() > 0)
             {
-                if (MyLibrary.MyExtension._ToIntegerR(txtUretimMiktari.EditValue) > 0)
+                if (txtUretimMiktari.EditValue._ToIntegerR() > 0)
                 {
                     // Reads the unit chosen by BirimIDGetir together with its barcode; the left
                     // join still returns the unit when it has no barcode row.
                     string sorgu = string.Format(@"select MB.ID, KODU, CARPAN1, CARPAN2, BARKOD from LANRERO_{0}_MALZEME_BIRIMI AS MB WITH(NOLOCK) LEFT OUTER JOIN LANRERO_{0}_BARKOD AS BK WITH(NOLOCK) ON BK.BIRIM_ID = MB.ID WHERE ANABIRIM = 0 AND MB.ITEM_ID = {1} AND MB.ID = {2} ORDER BY CARPAN2",
-                                                    clsGenel.IstasyonBilgileri.FirmaKodu, MyLibrary.MyExtension._ToIntegerR(Urun[0]), BirimIDGetir());
+                                                    clsGenel.IstasyonBilgileri.FirmaKodu, Urun[0]._ToIntegerR(), BirimIDGetir());
                     Birim = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sorgu, CommandType.Text, 60, out MyConnect.Instance.exp).Rows[0];
                     // Miktar holds the pallet count, not the per-pallet quantity, which travels in
                     // Birim.
-                    Miktar = MyLibrary.MyExtension._ToIntegerR( txtUretimMiktari.EditValue);
+                    Miktar = txtUretimMiktari.EditValue._ToIntegerR();
                     this.Close();
                 }
                 else
@@ -69,14 +69,14 @@ namespace DORVIFEN.ParcaStokGirisi
         private int BirimIDGetir()
         {
             var birimId = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, string.Format(@"select ID from LANRERO_{0}_MALZEME_BIRIMI WHERE ANABIRIM = 0 AND ITEM_ID = {1} AND CARPAN2 = {2}",
-                                                                                    clsGenel.IstasyonBilgileri.FirmaKodu, MyLibrary.MyExtension._ToIntegerR(Urun[0]), MyLibrary.MyExtension._ToIntegerR(txtPaletIciMiktar.EditValue)), CommandType.Text, 60, out MyConnect.Instance.exp);
+                                                                                    clsGenel.IstasyonBilgileri.FirmaKodu, Urun[0]._ToIntegerR(), txtPaletIciMiktar.EditValue._ToIntegerR()), CommandType.Text, 60, out MyConnect.Instance.exp);
             if(birimId == 0)
             {
                 // Adds a pallet unit whose code is the per-pallet quantity plus "P" and whose
                 // CARPAN2 equals that quantity, so the lookup above finds it on later saves;
                 // SCOPE_IDENTITY returns the new row's ID.
                 birimId = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, string.Format(@"INSERT INTO LANRERO_{0}_MALZEME_BIRIMI (ITEM_ID, KODU, ANABIRIM, CARPAN1, CARPAN2, EN, BOY, DERINLIK, AGIRLIK) VALUES ({1}, '{2}P', 0, 1, {2}, 0, 0, 0, 0); SELECT SCOPE_IDENTITY()",
-                                                                                                clsGenel.IstasyonBilgileri.FirmaKodu, MyLibrary.MyExtension._ToIntegerR(Urun[0]), MyLibrary.MyExtension._ToIntegerR(txtPaletIciMiktar.EditValue)), CommandType.Text, 60, out MyConnect.Instance.exp);
+                                                                                                clsGenel.IstasyonBilgileri.FirmaKodu, Urun[0]._ToIntegerR(), txtPaletIciMiktar.EditValue._ToIntegerR()), CommandType.Text, 60, out MyConnect.Instance.exp);
                 string barkod = "";
                 // Draws barcodes until one has no row in the barcode table, so the unit gets a
                 // barcode not already stored.
@@ -89,7 +89,7 @@ namespace DORVIFEN.ParcaStokGirisi
                 // The barcode row must be written after the unit insert because it references the
                 // new unit ID.
                 MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("INSERT INTO LANRERO_{0}_BARKOD (BIRIM_ID, ITEM_ID, BARKOD, MARKA_KODU) VALUES ({2}, {1}, @BARKOD, '')", 
-                    clsGenel.IstasyonBilgileri.FirmaKodu, MyLibrary.MyExtension._ToIntegerR(Urun[0]), birimId), CommandType.Text, 60, out MyConnect.Instance.exp,
+                    clsGenel.IstasyonBilgileri.FirmaKodu, Urun[0]._ToIntegerR(), birimId), CommandType.Text, 60, out MyConnect.Instance.exp,
                     new MyConnect.KomutArgumanlari { Parametre = barkod, ParametreAdi = "@BARKOD" });
             }
             return birimId;
@@ -108,7 +108,7 @@ namespace DORVIFEN.ParcaStokGirisi
         {
             // A zero value is cleared before appending, so the first key press replaces the
             // initial 0 instead of giving "05".
-            if (MyLibrary.MyExtension._ToIntegerR(txtUretimMiktari.EditValue) == 0)
+            if (txtUretimMiktari.EditValue._ToIntegerR() == 0)
                 txtUretimMiktari.EditValue = "";
 
             txtUretimMiktari.EditValue += (sender as SimpleButton).Text;
@@ -126,7 +126,7 @@ namespace DORVIFEN.ParcaStokGirisi
 
         private void btn_Click(object sender, EventArgs e)
         {
-            if (MyLibrary.MyExtension._ToIntegerR(txtPaletIciMiktar.EditValue) == 0)
+            if (txtPaletIciMiktar.EditValue._ToIntegerR() == 0)
                 txtPaletIciMiktar.EditValue = "";
 
             txtPaletIciMiktar.EditValue += (sender as SimpleButton).Text;

@@ -57,7 +57,7 @@ namespace DORVIFEN.ParcaStokGirisi
 
             clsGenel.KlasorKontrol($@"{clsGenel._pathAna}\Etiket\{_yazdirmaYerleri}");
 
-            foreach (var item in MyLibrary.MyTools.Instance.FizikselDosyalariGetir($@"{clsGenel._pathAna}\Etiket\{_yazdirmaYerleri}"))
+            foreach (var item in MyTools.Instance.FizikselDosyalariGetir($@"{clsGenel._pathAna}\Etiket\{_yazdirmaYerleri}"))
             {
                 var ll = new FileInfo(item.DosyaYolu);
                 // Only .repx files are listed. The comparison is case-sensitive.

@@ -91,7 +91,7 @@ namespace DORVIFEN.Yazdirma
         private void listView1_DoubleClick(object sender, System.EventArgs e)
         {
             if (listView1.SelectedItems.Count > 0)
-                PreviewReport(MyLibrary.MyExtension._ToString(listView1.SelectedItems[0].Tag));
+                PreviewReport(listView1.SelectedItems[0].Tag._ToString());
         }
 
         private void dtYeniRapor_Click(object sender, System.EventArgs e)
@@ -102,14 +102,14 @@ namespace DORVIFEN.Yazdirma
         private void dtRaporuGuncelle_Click(object sender, System.EventArgs e)
         {
             if (listView1.SelectedItems.Count > 0)
-                CreateReport(MyLibrary.MyExtension._ToString(listView1.SelectedItems[0].Tag));
+                CreateReport(listView1.SelectedItems[0].Tag._ToString());
         }
 
         private void dtSecileniSil_Click(object sender, System.EventArgs e)
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                File.Delete(MyLibrary.MyExtension._ToString(listView1.SelectedItems[0].Tag));
+                File.Delete(listView1.SelectedItems[0].Tag._ToString());
                 frmYazdirmaListesi_Load(null, null);
             }
         }
@@ -134,7 +134,7 @@ namespace DORVIFEN.Yazdirma
 
                 Yazdirma yazdirma = new Yazdirma
                 {
-                    SablonYolu = MyLibrary.MyExtension._ToString(listView1.SelectedItems[0].Tag),
+                    SablonYolu = listView1.SelectedItems[0].Tag._ToString(),
                     Yazici = cmbYazici.Text,
                     YazdirmadanOnceEkrandaGoster = chkBarkodEkrandaGosterilsin.Checked
                 };
