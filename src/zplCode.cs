@@ -80,13 +80,13 @@ namespace DORVIFEN
                 urunAciklamasiniBol(models[i].Aciklamasi);
                 sirala += result.Count;
                 var liste = result;
-                // tek is true for an even chunk count. arasayi is the middle row: 4 chunks give 2,
+                // cift is true for an even chunk count. arasayi is the middle row: 4 chunks give 2,
                 // and 3 chunks also give 2.
-                bool tek = liste.Count % 2 == 0;
-                int arasayi = tek ? liste.Count / 2 : ((liste.Count - 1) / 2) + 1;
+                bool cift = liste.Count % 2 == 0;
+                int arasayi = cift ? liste.Count / 2 : ((liste.Count - 1) / 2) + 1;
                 for (int z = 0; z < liste.Count; z++)
                 {
-                    if (tek)
+                    if (cift)
                     {
                         // With an even count, code, amount and count drop 24 dots below the upper
                         // middle row, between the two middle rows.

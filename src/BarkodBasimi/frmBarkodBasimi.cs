@@ -49,11 +49,11 @@ namespace DORVIFEN.BarkodBasimi
             Btn.Buttons[0].Image = Resources.icn16_file;
             Btn.ButtonClick += new ButtonPressedEventHandler(Btn_ButtonClick);
 
-            RepositoryItemButtonEdit Btn1 = new RepositoryItemButtonEdit();
-            Btn1.Buttons[0].Kind = ButtonPredefines.Glyph;
-            Btn1.TextEditStyle = TextEditStyles.DisableTextEditor;
-            Btn1.Buttons[0].Image = Resources.icn16_delete;
-            Btn1.ButtonClick += new ButtonPressedEventHandler(BtnSistemdenKaldir_ButtonClick);
+            RepositoryItemButtonEdit BtnSistemdenKaldir = new RepositoryItemButtonEdit();
+            BtnSistemdenKaldir.Buttons[0].Kind = ButtonPredefines.Glyph;
+            BtnSistemdenKaldir.TextEditStyle = TextEditStyles.DisableTextEditor;
+            BtnSistemdenKaldir.Buttons[0].Image = Resources.icn16_delete;
+            BtnSistemdenKaldir.ButtonClick += new ButtonPressedEventHandler(BtnSistemdenKaldir_ButtonClick);
 
             if (_yazdirma == YazdirmaYerleri.Uretim)
             {
@@ -85,7 +85,7 @@ namespace DORVIFEN.BarkodBasimi
                 gridView1.Columns[13].Caption = "Hac";
                 gridView1.Columns[19].Caption = "Barkod";
                 gridView1.Columns[21].Visible = false;
-                gridView1.Columns[22].ColumnEdit = Btn1;
+                gridView1.Columns[22].ColumnEdit = BtnSistemdenKaldir;
                 gridView1.Columns[22].Caption = "Fişi Sil";
                 gridView1.Columns[22].VisibleIndex = 1;
                 // The delete column is shown only when the chosen date is today, matching the
@@ -119,7 +119,7 @@ namespace DORVIFEN.BarkodBasimi
                 gridView1.Columns[10].Caption = "Fiş No";
                 gridView1.Columns[19].Caption = "Barkod";
                 gridView1.Columns[21].Visible = false;
-                gridView1.Columns[22].ColumnEdit = Btn1;
+                gridView1.Columns[22].ColumnEdit = BtnSistemdenKaldir;
                 gridView1.Columns[22].Caption = "Fişi Sil";
                 gridView1.Columns[22].VisibleIndex = 1;
                 gridView1.Columns[22].Visible = DateTime.Now._ToDateTimeOnly() == dtTarih.Value._ToDateTimeOnly();
@@ -318,7 +318,7 @@ namespace DORVIFEN.BarkodBasimi
             if (MessageBox.Show("Seçtiğiniz fiş yazdırılacaktır.\nOnaylıyor musunuz?", "KULLANICI BİLGİSİ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 var row = gridView1.GetFocusedRow() as MalKabulModel;
-                var temp = YazdirmaIslemi.Instance.dosyaOku(_yazdirma);
+                var sonYazdirma = YazdirmaIslemi.Instance.dosyaOku(_yazdirma);
 
                 if (_yazdirma == YazdirmaYerleri.Uretim)
                 {
@@ -343,10 +343,10 @@ namespace DORVIFEN.BarkodBasimi
                     }
                     // Without saved print settings the user picks from the print list dialog.
                     // Otherwise the saved template and printer are used directly.
-                    if (temp == null)
+                    if (sonYazdirma == null)
                         new ParcaStokGirisi.frmYazdirmaListesi(gridList, YazdirmaYerleri.Parca).ShowDialog();
                     else
-                        Yazdirma(temp.SablonYolu, temp.Yazici, temp.YazdirmadanOnceEkrandaGoster, null, gridList);
+                        Yazdirma(sonYazdirma.SablonYolu, sonYazdirma.Yazici, sonYazdirma.YazdirmadanOnceEkrandaGoster, null, gridList);
                 }
             }
         }

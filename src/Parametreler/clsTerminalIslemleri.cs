@@ -24,7 +24,7 @@ namespace DORVIFEN.Parametreler
         /// </summary>
         internal string getBoardSerials()
         {
-            string hostName = "";
+            string seri = "";
 
             using (ManagementClass mc = new ManagementClass("Win32_processor"))
             using (ManagementObjectCollection moc = mc.GetInstances())
@@ -33,13 +33,13 @@ namespace DORVIFEN.Parametreler
                 {
                     using (mj)
                     {
-                        hostName = mj.Properties["SystemName"].Value.ToString();
+                        seri = mj.Properties["SystemName"].Value.ToString();
 
-                        hostName += "," + mj.Properties["processorID"].Value.ToString();
+                        seri += "," + mj.Properties["processorID"].Value.ToString();
                     }
                 }
             }
-            return hostName;
+            return seri;
         }
 
         /// <summary>

@@ -37,18 +37,18 @@ namespace DORVIFEN.ParcaStokGirisi
                 cmbYazici.Items.Add(item);
             }
 
-            var yazici = Yazdirma.YazdirmaIslemi.Instance.dosyaOku(_yazdirmaYerleri);
-            if (yazici != null)
+            var sonYazdirma = Yazdirma.YazdirmaIslemi.Instance.dosyaOku(_yazdirmaYerleri);
+            if (sonYazdirma != null)
             {
                 // On a DropDownList combo, setting Text only selects a matching installed printer.
-                cmbYazici.Text = yazici.Yazici;
+                cmbYazici.Text = sonYazdirma.Yazici;
 
                 // The handler is detached from both boxes so restoring the saved state doesn't save
                 // it again, delete it or ask for a template.
                 chkSecilenOtomatik.CheckedChanged -= chkSecilenOtomatik_CheckedChanged;
                 chkBarkodEkrandaGosterilsin.CheckedChanged -= chkSecilenOtomatik_CheckedChanged;
                 chkSecilenOtomatik.Checked = true;
-                chkBarkodEkrandaGosterilsin.Checked = yazici.YazdirmadanOnceEkrandaGoster;
+                chkBarkodEkrandaGosterilsin.Checked = sonYazdirma.YazdirmadanOnceEkrandaGoster;
                 chkSecilenOtomatik.CheckedChanged += chkSecilenOtomatik_CheckedChanged;
                 chkBarkodEkrandaGosterilsin.CheckedChanged += chkSecilenOtomatik_CheckedChanged;
             }
@@ -59,15 +59,14 @@ namespace DORVIFEN.ParcaStokGirisi
 
             foreach (var item in MyTools.Instance.FizikselDosyalariGetir($@"{clsGenel._pathAna}\Etiket\{_yazdirmaYerleri}"))
             {
-                var ll = new FileInfo(item.DosyaYolu);
                 // Only .repx files are listed. The comparison is case-sensitive.
-                if (ll.Extension == ".repx")
+                if (new FileInfo(item.DosyaYolu).Extension == ".repx")
                 {
-                    var dr = new ListViewItem(item.DosyaAdi.Replace(@"\", "").Replace(".repx", ""), "icn32_Report.png");
+                    var lstItem = new ListViewItem(item.DosyaAdi.Replace(@"\", "").Replace(".repx", ""), "icn32_Report.png");
                     // Tag keeps the full path. Preview, edit, delete and the automatic-print
                     // setting all read it.
-                    dr.Tag = item.DosyaYolu;
-                    listView1.Items.Add(dr);
+                    lstItem.Tag = item.DosyaYolu;
+                    listView1.Items.Add(lstItem);
                 }
             }
         }
