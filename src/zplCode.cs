@@ -251,14 +251,10 @@ namespace DORVIFEN
         {
             get
             {
+                DateTime epoch = new DateTime(2020, 1, 1);
+                var elapsedTicks = DateTime.Now.ToUniversalTime().Ticks - epoch.Ticks;
 
-                    DateTime epoch = new DateTime(2020, 1, 1);
-                    var epochTicks = epoch.Ticks;
-                    var unixTime = DateTime.Now.ToUniversalTime().Ticks - epochTicks;
-
-                    string val = unixTime.ToString("X");
-
-                    return val;
+                return elapsedTicks.ToString("X");
             }
 
         }

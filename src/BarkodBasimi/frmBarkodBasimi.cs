@@ -366,7 +366,7 @@ namespace DORVIFEN.BarkodBasimi
                 {
                     // Printer errors are shown to the user rather than thrown, so a failed print
                     // leaves the form open.
-                    DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(xtraReport, false);
+                    ReportPrintTool printTool = new ReportPrintTool(xtraReport, false);
                     printTool.Print(yazici);
                 }
                 catch (Exception ex)

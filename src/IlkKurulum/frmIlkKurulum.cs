@@ -103,8 +103,7 @@ namespace DORVIFEN.IlkKurulum
                     return;
                 }
 
-                string Hata;
-                DORVIFEN.Parametreler.clsIstasyonBilgisi IstasyonBilgisi = new DORVIFEN.Parametreler.clsIstasyonBilgisi
+                clsIstasyonBilgisi IstasyonBilgisi = new clsIstasyonBilgisi
                 {
                     FirmaBilgisi = this.cmbFirmaBilgisi.Text,
                     FirmaKodu = this.cmbFirmaBilgisi.Text.Replace("(", "").Split(')')[0].Trim(),
@@ -116,7 +115,7 @@ namespace DORVIFEN.IlkKurulum
                 // IsletmeBilgileriYaz takes no station argument, so the values are placed in
                 // clsGenel first.
                 clsGenel.IstasyonBilgileri = IstasyonBilgisi;
-                if (DORVIFEN.Parametreler.clsIstasyonBilgileri.Instance.IsletmeBilgileriYaz(out Hata))
+                if (clsIstasyonBilgileri.Instance.IsletmeBilgileriYaz(out string Hata))
                 {
                     MessageBox.Show("PARAMETRELER KAYDEDİLDİ", "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

@@ -54,11 +54,9 @@ namespace DORVIFEN.Parametreler
         /// </summary>
         public DataTable PersonelListesi()
         {
-            DataTable dt = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect,
+            return MyConnect.Instance.ExecuteReader(clsGenel.MyConnect,
                 "SELECT ID, UNVAN FROM LANRERO_" + clsGenel.IstasyonBilgileri.FirmaKodu + "_IS_ISTASYONU_PERSONELLERI WHERE DURUMU = 1",
                 CommandType.Text, 60, out MyConnect.Instance.exp);
-
-            return dt;
         }
     }
 }

@@ -71,10 +71,9 @@ namespace DORVIFEN.Yazdirma
             // order.
             gtrListe.Add(yazdirma.YazdirmadanOnceEkrandaGoster ? "Y" : "N");
 
-            string msg;
             // Written under clsGenel._pathAna. On failure, mesaj carries the text from
             // ListToTxtFile.
-            if (MyTools.Instance.ListToTxtFile(clsGenel._pathAna + @"\" + yazdirmaYerleri.ToString() + ".Inc", gtrListe, out msg))
+            if (MyTools.Instance.ListToTxtFile(clsGenel._pathAna + @"\" + yazdirmaYerleri.ToString() + ".Inc", gtrListe, out string msg))
                 mesaj = "Parametreler Oluşturuldu.";
             else mesaj = msg;
         }

@@ -15,9 +15,7 @@ namespace DORVIFEN.Yazdirma
         {
             // A default model is passed only as label data for designing and previewing production
             // templates.
-            MalKabulModel model = new MalKabulModel();
-            frmYazdirmaListesi frmYazdirmaListesi = new frmYazdirmaListesi(model, YazdirmaIslemi.YazdirmaYerleri.Uretim);
-            frmYazdirmaListesi.ShowDialog();
+            new frmYazdirmaListesi(new MalKabulModel(), YazdirmaIslemi.YazdirmaYerleri.Uretim).ShowDialog();
         }
 
         private void btnUretimiKapat_Click(object sender, System.EventArgs e)
@@ -27,11 +25,9 @@ namespace DORVIFEN.Yazdirma
 
         private void btnParcaBarkodTasarim_Click(object sender, System.EventArgs e)
         {
-            List<MalKabulModel> list = new List<MalKabulModel>();
             // Parts templates use the ParcaStokGirisi form, which takes a list of records instead
             // of one.
-            ParcaStokGirisi.frmYazdirmaListesi frmYazdirmaListesi = new ParcaStokGirisi.frmYazdirmaListesi(list, YazdirmaIslemi.YazdirmaYerleri.Parca);
-            frmYazdirmaListesi.ShowDialog();
+            new ParcaStokGirisi.frmYazdirmaListesi(new List<MalKabulModel>(), YazdirmaIslemi.YazdirmaYerleri.Parca).ShowDialog();
         }
     }
 }

@@ -139,8 +139,7 @@ namespace DORVIFEN.Yazdirma
                     YazdirmadanOnceEkrandaGoster = chkBarkodEkrandaGosterilsin.Checked
                 };
 
-                string mesaj;
-                YazdirmaIslemi.Instance.dosyaYaz(_yazdirmaYerleri, yazdirma, out mesaj);
+                YazdirmaIslemi.Instance.dosyaYaz(_yazdirmaYerleri, yazdirma, out string mesaj);
                 MessageBox.Show(mesaj, "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
