@@ -64,9 +64,7 @@ namespace DORVIFEN
             // date follows the current culture.
             sb.AppendLine("^FT632,75^A0N,28,28^FH\\^CI31^FD" + DateTime.Now.ToString("dd/MM/yyyy") + "^FS^CI27");
             sb.AppendLine("^FT257,131^A0N,54,53^FH\\^CI31^FDÜRÜN TANITIM KARTI^FS^CI27");
-            int y1sabit = 156;
             int y1 = 0;
-            int y2sabit = 49;
             int y2 = 40;
             int ysabit = 0;
             sb.AppendLine("^FO40,158^GB719,0,4^FS");
@@ -108,7 +106,7 @@ namespace DORVIFEN
                 // sirala is the running row total, so this line falls under the model's last row.
                 // After three rows it is at 278.
                 sb.AppendLine("^FO40," + (158 + (y2 * sirala)) + "^GB719,0,4^FS");
-                ysabit += (liste.Count * 40); y1sabit += y2sabit * (i + 1);
+                ysabit += (liste.Count * y2);
             }
 
             // ysabit is total rows times 40, the height of the column lines. With an empty list it
